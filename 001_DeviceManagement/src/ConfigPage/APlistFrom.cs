@@ -30,10 +30,10 @@ namespace DeviceManagement.ConfigPage
         private void GetPara()
         {
             APlistView.Items.Clear();//清除列表内容
-            // The list is filled and any device error reported before the survey command is
-            // posted.
-            ErrorHandling.HandleDeviceError(AutoProperty.GetAPlist(APlistView), AutoProperty.CurrentDevice);
+            // The survey command is posted first, then the list is filled from that survey and
+            // any device error reported.
             AutoProperty.PostCommand(DevControl.PARA_TYPES.WIRELESS_GET_SURVEY_ID, 0, "1");
+            ErrorHandling.HandleDeviceError(AutoProperty.GetAPlist(APlistView), AutoProperty.CurrentDevice);
         }
 
         private void Search_button_Click(object sender, EventArgs e)

@@ -194,14 +194,15 @@ namespace DeviceManagement.ConfigPage
                             ListViewItem fileItem = new ListViewItem();
                             fileItem.SubItems.Clear();
                             string theitem = item;
-                            // The extension runs from the first "." up to "(", so "a.b.txt(" gives
-                            // ".b.txt" and the default icon.
-                            fileItem.ImageIndex = GetFileImage(theitem.Substring(theitem.IndexOf("."), theitem.IndexOf("(") - theitem.IndexOf(".")));
+                            // The extension runs from the last "." before "(" up to "(", so
+                            // "a.b.txt(" gives ".txt".
+                            int extStart = theitem.LastIndexOf(".", theitem.IndexOf("("));
+                            fileItem.ImageIndex = GetFileImage(theitem.Substring(extStart, theitem.IndexOf("(") - extStart));
                             fileItem.Text = theitem.Substring(0, theitem.IndexOf("("));
 
-                            // The size is the text between "(" and "[", and the date is the text
+                            // The size is the text between "(" and ")", and the date is the text
                             // between "[" and "]".
-                            string str = theitem.Substring(theitem.IndexOf("(") + 1, theitem.IndexOf("[") - theitem.IndexOf("(") - 1);
+                            string str = theitem.Substring(theitem.IndexOf("(") + 1, theitem.IndexOf(")") - theitem.IndexOf("(") - 1);
                             fileItem.SubItems.Add(str);
                             str = theitem.Substring(theitem.IndexOf("[") + 1, theitem.IndexOf("]") - theitem.IndexOf("[") - 1);
                             fileItem.SubItems.Add(str);
