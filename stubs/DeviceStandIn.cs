@@ -68,7 +68,7 @@ namespace DeviceStandIn
                 {
                     case "GET WIRELESS_GET_SURVEY_ID":
                         return "OK|" + survey;
-                    case "SET WIRELESS_GET_SURVEY_ID":
+                    case "SET WIRELESS_GET_SURVEY_ID" when part[3] == "1":
                         survey = File.ReadAllText(apFile);
                         return "OK|";
                     case "GET FILE_OPR_STREAM":

@@ -49,7 +49,7 @@ namespace DeviceManagement.Tests
         public void OpensAtCGoesUpToTheDrivesAndIntoD()
         {
             CollectionAssert.AreEqual(new[] { "system", "crerts", "readme.txt" }, Names());
-            Assert.AreEqual(" 8192/2", form.Text.Substring("C: Disk(".Length).TrimEnd(')'));
+            Assert.AreEqual("C: Disk( 8192/2)", form.Text);
 
             Dialogs.Click(form, "UpperDir");
             Assert.AreEqual("/", form.Controls["PathTxtBox"].Text);
