@@ -74,7 +74,8 @@ namespace DeviceStandIn
                     case "GET FILE_OPR_STREAM":
                         return "OK|" + Listing();
                     case "SET FILE_OPR_STREAM":
-                        return "OK|" + Operate(part[3]);
+                        Operate(part[3]);
+                        return "OK|";
                 }
                 return "ERR|unknown request " + request;
             }
@@ -114,28 +115,28 @@ namespace DeviceStandIn
         }
 
         /// <summary>"manager_host:0,local path,device folder" uploads; "[delete],null,device path" deletes.</summary>
-        private string Operate(string command)
+        private void Operate(string command)
         {
+            const string upload = "manager_host:0,";
             string devicePath = command.Substring(command.LastIndexOf(',') + 1);
             string local = Path.Combine(storage, devicePath.Substring(0, devicePath.IndexOf(":/")), devicePath.Substring(devicePath.IndexOf(":/") + 2));
-            if (command.StartsWith("manager_host:0,"))
+            if (command.StartsWith(upload))
             {
-                string source = command.Substring("manager_host:0,".Length, command.LastIndexOf(',') - "manager_host:0,".Length);
+                string source = command.Substring(upload.Length, command.LastIndexOf(',') - upload.Length);
                 File.Copy(source, Path.Combine(local, Path.GetFileName(source)), true);
             }
-            else if (command.StartsWith("[delete],null,") && devicePath.EndsWith("/"))
-            {
-                Directory.Delete(local, true);
-            }
-            else if (command.StartsWith("[delete],null,"))
-            {
-                File.Delete(local);
-            }
-            else
+            else if (!command.StartsWith("[delete],null,"))
             {
                 throw new ArgumentException("unknown operation " + command);
             }
-            return string.Empty;
+            else if (devicePath.EndsWith("/"))
+            {
+                Directory.Delete(local, true);
+            }
+            else
+            {
+                File.Delete(local);
+            }
         }
     }
 }

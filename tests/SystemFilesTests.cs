@@ -63,7 +63,7 @@ namespace DeviceManagement.Tests
         [Test]
         public void AddFileUploadsTheChosenFileAndDeleteRemovesFilesAndFolders()
         {
-            string local = Path.Combine(Storage, "..", Path.GetFileName(Storage) + "-notes.txt");
+            string local = Storage + "-notes.txt";
             File.WriteAllText(local, "notes");
             Dialogs.Answer(() => Dialogs.Click(form, "AddFile"), dialog =>
             {
