@@ -13,7 +13,7 @@ namespace DeviceManagement.Tests
         }
 
         [Test]
-        public void StartPrintsTheTrimmedFilterUserAndPassword()
+        public void StartPrintsTheTrimmedFilterAndUserAndTheWholePassword()
         {
             string output = Dialogs.RunProgram(form =>
             {
@@ -22,7 +22,7 @@ namespace DeviceManagement.Tests
                 ((AutoReboot)form).button2.PerformClick();
             }, "AutoReboot");
 
-            Assert.AreEqual("FilterString=lab\nUserName=admin\nPassword=1234\n", output.Replace("\r", ""));
+            Assert.AreEqual("FilterString=lab\nUserName=admin\nPassword= 1234 \n", output.Replace("\r", ""));
         }
 
         [Test]

@@ -19,9 +19,8 @@ namespace DeviceManagement
         }
         public string Password 
         {
-            // Trimmed like the other fields, so leading or trailing spaces in a password never
-            // reach the caller; blank input yields an empty string.
-            get { return LoginPwd.Text.Trim(); }
+            // Not trimmed: leading or trailing spaces are part of the password the devices check.
+            get { return LoginPwd.Text; }
         }
         public string FilterString
         {
