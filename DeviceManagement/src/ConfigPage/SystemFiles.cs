@@ -73,7 +73,7 @@ namespace DeviceManagement.ConfigPage
 
             // Example: s "C:1000/250,x", s1 "C:", s2 "," gives start 2, end 10, result "1000/250".
             // If s2 is not found after start, length is negative and Substring throws.
-            start = s.IndexOf(s1, 0) + (s1).Length;
+            start = s.IndexOf(s1, 0) + s1.Length;
             end = s.IndexOf(s2, start);
             length = end - start;
             return s.Substring(start, length);
@@ -96,7 +96,7 @@ namespace DeviceManagement.ConfigPage
                 NewFloder("crerts");
             }
             //确认通知设备启动传递过程
-            if (((int)AutoProperty.GetCommand(DevControl.PARA_TYPES.FILE_OPR_STREAM, 0, ref strBUF)) == 0)
+            if (AutoProperty.GetCommand(DevControl.PARA_TYPES.FILE_OPR_STREAM, 0, ref strBUF) == DevControl.RESULT_TYPES.SUCCESS)
             {
                 // A reply of 10 characters or fewer leaves the list as it is after the clear.
                 if (strBUF.Length > 10)
@@ -105,9 +105,9 @@ namespace DeviceManagement.ConfigPage
 
                     List<string> listString = new List<string>();
                     //分离出目录下的文件以及子目录名
-                    string rootString = PathTxtBox.Text.Substring(0);
+                    string rootString = PathTxtBox.Text;
                     string divString = ",";    //文件信息分隔符
-                    string strMessage = strBUF.ToString();
+                    string strMessage = strBUF;
 
                     /****************以下为分离字符串操作*****************/
 
@@ -140,19 +140,16 @@ namespace DeviceManagement.ConfigPage
                         while (strMessage.IndexOf(": ") != -1)
                         {
                             string diskMessage = Search_string(strMessage, ": ", divString);
-                            string TEMP = diskMessage.Substring(0, diskMessage.IndexOf("/"));
-                            totaldiskSpace += Convert.ToInt32(TEMP);
-                            TEMP = diskMessage.Substring(diskMessage.IndexOf("/") + 1);
-                            totaldiskMaxSpace += Int32.Parse(TEMP);
+                            totaldiskSpace += Convert.ToInt32(diskMessage.Substring(0, diskMessage.IndexOf("/")));
+                            totaldiskMaxSpace += Int32.Parse(diskMessage.Substring(diskMessage.IndexOf("/") + 1));
 
                             // The drive name is the text up to the first colon, so each segment
                             // must start at the first colon left in the message.
-                            TEMP = strMessage.Substring(0, strMessage.IndexOf(":") + 1);
-                            NewDisk(TEMP + diskMessage);
+                            NewDisk(strMessage.Substring(0, strMessage.IndexOf(":") + 1) + diskMessage);
 
                             // Skips ": ", the size text and the comma. Example: "C: 400/100,D:
                             // 600/100," leaves "D: 600/100,".
-                            strMessage = strMessage.Substring(strMessage.IndexOf(": ") + (": ").Length + diskMessage.Length + 1);    //取剩余的字符串，以便继续操作
+                            strMessage = strMessage.Substring(strMessage.IndexOf(": ") + ": ".Length + diskMessage.Length + 1);    //取剩余的字符串，以便继续操作
 
                         }
                         this.Text = "All Disk(" + totaldiskSpace.ToString() + "/" + totaldiskMaxSpace.ToString() + ")";
@@ -171,7 +168,7 @@ namespace DeviceManagement.ConfigPage
                         string iterm = Search_string(strMessage, rootString, divString);
                         listString.Add(iterm);
                         //得到剩余的字符串，以便继续操作
-                        strMessage = strMessage.Substring(strMessage.IndexOf(rootString) + (rootString).Length + iterm.Length + 1);
+                        strMessage = strMessage.Substring(strMessage.IndexOf(rootString) + rootString.Length + iterm.Length + 1);
 
                     }
 
@@ -182,8 +179,7 @@ namespace DeviceManagement.ConfigPage
                         // is listed, once. Entries with neither "/" nor "." are dropped.
                         if (item.IndexOf("/") != -1)
                         {
-                            string theitem = item;
-                            theitem = theitem.Substring(0, theitem.IndexOf("/"));
+                            string theitem = item.Substring(0, item.IndexOf("/"));
                             if (!IsExistsItem(theitem))
                             {
                                 NewFloder(theitem);
@@ -193,18 +189,17 @@ namespace DeviceManagement.ConfigPage
                         {
                             ListViewItem fileItem = new ListViewItem();
                             fileItem.SubItems.Clear();
-                            string theitem = item;
                             // The extension runs from the last "." before "(" up to "(", so
                             // "a.b.txt(" gives ".txt".
-                            int extStart = theitem.LastIndexOf(".", theitem.IndexOf("("));
-                            fileItem.ImageIndex = GetFileImage(theitem.Substring(extStart, theitem.IndexOf("(") - extStart));
-                            fileItem.Text = theitem.Substring(0, theitem.IndexOf("("));
+                            int extStart = item.LastIndexOf(".", item.IndexOf("("));
+                            fileItem.ImageIndex = GetFileImage(item.Substring(extStart, item.IndexOf("(") - extStart));
+                            fileItem.Text = item.Substring(0, item.IndexOf("("));
 
                             // The size is the text between "(" and ")", and the date is the text
                             // between "[" and "]".
-                            string str = theitem.Substring(theitem.IndexOf("(") + 1, theitem.IndexOf(")") - theitem.IndexOf("(") - 1);
+                            string str = item.Substring(item.IndexOf("(") + 1, item.IndexOf(")") - item.IndexOf("(") - 1);
                             fileItem.SubItems.Add(str);
-                            str = theitem.Substring(theitem.IndexOf("[") + 1, theitem.IndexOf("]") - theitem.IndexOf("[") - 1);
+                            str = item.Substring(item.IndexOf("[") + 1, item.IndexOf("]") - item.IndexOf("[") - 1);
                             fileItem.SubItems.Add(str);
 
 
@@ -240,7 +235,7 @@ namespace DeviceManagement.ConfigPage
             ListViewItem folderItem = new ListViewItem();
             folderItem.SubItems.Clear();
             folderItem.ImageIndex = 4;
-            folderItem.Text = floder.ToString();
+            folderItem.Text = floder;
             folderItem.SubItems.Add("");
             folderItem.SubItems.Add("");
 
@@ -370,9 +365,9 @@ namespace DeviceManagement.ConfigPage
         /// </summary>
         private bool IsExistsItem(string text)
         {
-            foreach (var item in listView1.Items)
+            foreach (ListViewItem item in listView1.Items)
             {
-                if (((ListViewItem)item).Text == text)
+                if (item.Text == text)
                 {
                     return true;
                 }
