@@ -140,8 +140,8 @@ namespace DeviceManagement.ConfigPage
                         while (strMessage.IndexOf(": ") != -1)
                         {
                             string diskMessage = Search_string(strMessage, ": ", divString);
-                            totaldiskSpace += Convert.ToInt32(diskMessage.Substring(0, diskMessage.IndexOf("/")));
-                            totaldiskMaxSpace += Int32.Parse(diskMessage.Substring(diskMessage.IndexOf("/") + 1));
+                            totaldiskMaxSpace += Convert.ToInt32(diskMessage.Substring(0, diskMessage.IndexOf("/")));
+                            totaldiskSpace += Int32.Parse(diskMessage.Substring(diskMessage.IndexOf("/") + 1));
 
                             // The drive name is the text up to the first colon, so each segment
                             // must start at the first colon left in the message.
@@ -152,11 +152,11 @@ namespace DeviceManagement.ConfigPage
                             strMessage = strMessage.Substring(strMessage.IndexOf(": ") + ": ".Length + diskMessage.Length + 1);    //取剩余的字符串，以便继续操作
 
                         }
-                        this.Text = "All Disk(" + totaldiskSpace.ToString() + "/" + totaldiskMaxSpace.ToString() + ")";
+                        this.Text = "All Disk(" + totaldiskMaxSpace.ToString() + "/" + totaldiskSpace.ToString() + ")";
                         this.pBar_disk.Visible = true;
                         // With the example above the sums are 1000 and 200, giving 200 * 1000 /
                         // 1000 = 200.
-                        this.pBar_disk.Value = totaldiskMaxSpace * 1000 / totaldiskSpace;
+                        this.pBar_disk.Value = totaldiskSpace * 1000 / totaldiskMaxSpace;
                         this.pBar_disk.PerformStep();
                         return;//根目录直接返回，以下循环不执行
                     }
